@@ -1,0 +1,51 @@
+using System.Reflection;
+using Xunit;
+
+// The scripts keep the game's state in statics, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts the player as a fresh launch would, with its own saved-progress file, and
+// drives it by typed commands, reading what it prints.
+public abstract class PlayerTest : IDisposable
+{
+    readonly StringWriter output = new StringWriter();
+    readonly TextWriter console = Console.Out;
+    protected readonly string prefs = Path.GetTempFileName();
+
+    protected PlayerTest()
+    {
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        Environment.SetEnvironmentVariable("ADS_OFFLINE", null);
+        foreach (var field in typeof(Inisial).GetFields(BindingFlags.Public | BindingFlags.Static))
+            field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+        typeof(Inisial).TypeInitializer.Invoke(null, null);
+        Console.SetOut(output);
+        Player.Launch();
+    }
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
+        File.Delete(prefs);
+    }
+
+    protected void Save(int stage, int score)
+    {
+        File.WriteAllText(prefs, $"stage={stage}\nscore={score}\n");
+    }
+
+    // Runs the commands and returns what they printed.
+    protected string Play(params string[] commands)
+    {
+        output.GetStringBuilder().Clear();
+        foreach (var command in commands) Player.Command(command);
+        return output.ToString();
+    }
+
+    // "show", as object name -> the rest of its line.
+    protected Dictionary<string, string> Show()
+    {
+        return Play("show").Split('\n', StringSplitOptions.RemoveEmptyEntries).Skip(1)
+            .ToDictionary(line => line.Split(' ')[0], line => line.Substring(line.IndexOf(' ') + 1).TrimEnd());
+    }
+}
