@@ -12,13 +12,15 @@ public abstract class PlayerTest : IDisposable
     readonly TextWriter console = Console.Out;
     protected readonly string prefs = Path.GetTempFileName();
 
+    // Inisial's statics as a fresh launch has them.
+    static readonly Dictionary<FieldInfo, object> launch = typeof(Inisial).GetFields(BindingFlags.Public | BindingFlags.Static)
+        .ToDictionary(field => field, field => field.GetValue(null) is Array array ? array.Clone() : field.GetValue(null));
+
     protected PlayerTest()
     {
         Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
         Environment.SetEnvironmentVariable("ADS_OFFLINE", null);
-        foreach (var field in typeof(Inisial).GetFields(BindingFlags.Public | BindingFlags.Static))
-            field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-        typeof(Inisial).TypeInitializer.Invoke(null, null);
+        foreach (var (field, value) in launch) field.SetValue(null, value is Array array ? array.Clone() : value);
         Console.SetOut(output);
         Player.Launch();
     }
