@@ -32,7 +32,7 @@ public class Stage_Move : MonoBehaviour
     // ゲームシーンへ移行する処理
     public void SceneLoad(int stage)
     {
-    	if(stage <= Inisial.clear_stage){
+    	if(stage <= Inisial.stage){
 			Inisial.stage = stage;
     		btn_sound.Play();
 
