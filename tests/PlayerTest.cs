@@ -44,6 +44,27 @@ public abstract class PlayerTest : IDisposable
         return output.ToString();
     }
 
+    // From the title to a game at the saved stage, after its countdown.
+    protected string StartGame()
+    {
+        return Play("tap start", "wait 0.52", "tap start", "wait 0.52", "wait 4.1");
+    }
+
+    // Peeks to learn the faces and waits the peek out; returns the tiles pair by pair.
+    protected List<string[]> Pairs()
+    {
+        Play("tap sukesuke_btn");
+        var pairs = Show().Where(p => p.Key.StartsWith("panel")).GroupBy(p => p.Value.Split(' ')[0])
+            .Select(g => g.Select(p => p.Key).ToArray()).ToList();
+        Play("wait 5.02");
+        return pairs;
+    }
+
+    protected string Take(string[] pair)
+    {
+        return Play("tap " + pair[0], "tap " + pair[1], "wait 0.52");
+    }
+
     // "show", as object name -> the rest of its line.
     protected Dictionary<string, string> Show()
     {
