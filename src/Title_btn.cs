@@ -38,6 +38,7 @@ public class Title_btn : MonoBehaviour
       	Inisial.pause_flg = 0;
       	Inisial.sukesuke_flg = 0;
       	Inisial.sukesuke_cnt = 1;
+      	Inisial.del_panel = 0;
 
 	    // 選択していたパネルをクリア処理
 	    Inisial.sel_pic01 = 0;
