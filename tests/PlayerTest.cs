@@ -12,6 +12,9 @@ public abstract class PlayerTest : IDisposable
     readonly TextWriter console = Console.Out;
     protected readonly string prefs = Path.GetTempFileName();
 
+    // The score's digits on stage_sel, left to right.
+    protected static readonly string[] Digits = { "cnt06", "cnt05", "cnt04", "cnt03", "cnt02", "cnt01" };
+
     // Inisial's statics as a fresh launch has them.
     static readonly Dictionary<FieldInfo, object> launch = typeof(Inisial).GetFields(BindingFlags.Public | BindingFlags.Static)
         .ToDictionary(field => field, field => field.GetValue(null) is Array array ? array.Clone() : field.GetValue(null));
@@ -36,12 +39,13 @@ public abstract class PlayerTest : IDisposable
         File.WriteAllText(prefs, $"stage={stage}\nscore={score}\n");
     }
 
-    // Runs the commands and returns what they printed.
+    // Runs the commands and returns what was printed since the last call (or the launch).
     protected string Play(params string[] commands)
     {
-        output.GetStringBuilder().Clear();
         foreach (var command in commands) Player.Command(command);
-        return output.ToString();
+        var printed = output.ToString();
+        output.GetStringBuilder().Clear();
+        return printed;
     }
 
     // From the title to a game at the saved stage, after its countdown.
@@ -63,6 +67,18 @@ public abstract class PlayerTest : IDisposable
     protected string Take(string[] pair)
     {
         return Play("tap " + pair[0], "tap " + pair[1], "wait 0.52");
+    }
+
+    // The timer's four digits, left to right.
+    protected string Timer()
+    {
+        var shown = Show();
+        return string.Join(" ", new[] { "time04", "time03", "time02", "time01" }.Select(n => shown[n]));
+    }
+
+    protected IEnumerable<string> Tiles(Dictionary<string, string> shown)
+    {
+        return shown.Where(p => p.Key.StartsWith("panel")).Select(p => p.Value);
     }
 
     // "show", as object name -> the rest of its line.

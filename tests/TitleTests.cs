@@ -2,7 +2,12 @@ using Xunit;
 
 public class TitleTests : PlayerTest
 {
-    static readonly string[] Digits = { "cnt06", "cnt05", "cnt04", "cnt03", "cnt02", "cnt01" };
+    [Fact]
+    public void TitleShowsTheBannerAndHidesTheResetDialog()
+    {
+        Assert.Contains("[ad] banner", Play());
+        Assert.False(Show().ContainsKey("reset_confirm"));
+    }
 
     [Fact]
     public void StartOpensStageSelectAtTheSavedProgress()
@@ -18,5 +23,21 @@ public class TitleTests : PlayerTest
         shown = Show();
         Assert.Equal("stage03", shown["stage"]);
         Assert.Equal("cnt00 cnt00 cnt09 cnt00 cnt00 cnt00", string.Join(" ", Digits.Select(n => shown[n])));
+    }
+
+    [Fact]
+    public void ResetAsksFirstThenSavesStageOneAndScoreZero()
+    {
+        Save(4, 12000);
+        Assert.Contains("can't tap yes: hidden", Play("tap yes"));
+        Play("tap reset", "wait 0.52");
+        Assert.True(Show().ContainsKey("reset_confirm"));
+        Play("tap no", "wait 0.52");
+        Assert.False(Show().ContainsKey("reset_confirm"));
+        Assert.Equal(new[] { "stage=4", "score=12000" }, File.ReadAllLines(prefs));
+
+        Play("tap reset", "wait 0.52", "tap yes", "wait 0.52");
+        Assert.False(Show().ContainsKey("reset_confirm"));
+        Assert.Equal(new[] { "stage=1", "score=0" }, File.ReadAllLines(prefs));
     }
 }
