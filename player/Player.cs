@@ -74,7 +74,7 @@ public static class Player
         ["ng_disp"] = "jadge_ng",
     };
 
-    public static string scene;
+    static string scene;
     static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
     static readonly Dictionary<Component, int> clips = new Dictionary<Component, int>();
 
@@ -98,14 +98,13 @@ public static class Player
     public static void Command(string line)
     {
         var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        double seconds = 0;
         if (words.Length == 0) return;
         if (words[0] == "tap" && words.Length == 2)
         {
             Tap(words[1]);
             Frame();
         }
-        else if (words[0] == "wait" && words.Length == 2 && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+        else if (words[0] == "wait" && words.Length == 2 && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
         {
             for (long i = (long)Math.Round(seconds / Step); i > 0; i--) Frame();
         }
@@ -204,7 +203,7 @@ public static class Player
         b.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(b, null);
     }
 
-    public static void Frame()
+    static void Frame()
     {
         Time.deltaTime = Step;
         List<MonoBehaviour> fresh;
