@@ -248,11 +248,11 @@ public static class Player
 
     static void Tap(string name)
     {
-        var o = GameObject.scene.FirstOrDefault(x => x.name == name && x.GetComponent<Button>() != null);
-        if (o == null) Console.WriteLine("can't tap " + name + ": no such button in " + scene);
-        else if (!o.activeInHierarchy) Console.WriteLine("can't tap " + name + ": hidden");
-        else if (!o.GetComponent<Button>().enabled) Console.WriteLine("can't tap " + name + ": locked");
-        else o.GetComponent<Button>().onClick();
+        var button = GameObject.scene.Select(o => o.GetComponent<Button>()).FirstOrDefault(x => x != null && x.gameObject.name == name);
+        if (button == null) Console.WriteLine("can't tap " + name + ": no such button in " + scene);
+        else if (!button.gameObject.activeInHierarchy) Console.WriteLine("can't tap " + name + ": hidden");
+        else if (!button.enabled) Console.WriteLine("can't tap " + name + ": locked");
+        else button.onClick();
     }
 
     static void Show()
