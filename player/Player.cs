@@ -206,16 +206,7 @@ public static class Player
     static void Frame()
     {
         Time.deltaTime = Step;
-        List<MonoBehaviour> fresh;
-        while ((fresh = Active().Where(b => !started.Contains(b)).ToList()).Count > 0)
-        {
-            foreach (var b in fresh) Call(b, "Awake");
-            foreach (var b in fresh.Where(b => b.gameObject.activeInHierarchy))
-            {
-                started.Add(b);
-                Call(b, "Start");
-            }
-        }
+        StartPending();
         foreach (var b in Active().Where(started.Contains))
         {
             if (b.enabled && b.gameObject.activeInHierarchy) Call(b, "Update");
@@ -232,6 +223,22 @@ public static class Player
             var next = SceneManager.loading;
             SceneManager.loading = null;
             Load(next);
+            StartPending();
+        }
+    }
+
+    // Awake and Start for every behaviour that is newly active, again while a Start activates more.
+    static void StartPending()
+    {
+        List<MonoBehaviour> fresh;
+        while ((fresh = Active().Where(b => !started.Contains(b)).ToList()).Count > 0)
+        {
+            foreach (var b in fresh) Call(b, "Awake");
+            foreach (var b in fresh.Where(b => b.gameObject.activeInHierarchy))
+            {
+                started.Add(b);
+                Call(b, "Start");
+            }
         }
     }
 

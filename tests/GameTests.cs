@@ -135,7 +135,8 @@ public class GameTests : PlayerTest
         StartGame();
         foreach (var pair in Pairs().Take(3)) Take(pair);
         Play("tap sukesuke_btn", "wait 5.1");
-        Assert.Contains("scene title", Play("tap home", "wait 0.82"));
+        Assert.Contains("scene title", Play("tap home", "wait 0.8"));
+        Assert.DoesNotContain("reset_confirm", Show().Keys);
 
         StartGame();
         var pairs = Pairs();
