@@ -56,6 +56,14 @@ public class Sukesuke_btn : MonoBehaviour
         
     }
 
+    //シーンを離れたら広告のイベントを解除する
+    void OnDestroy()
+    {
+        rewardBasedVideo.OnAdFailedToLoad -= this.HandleRewardBasedVideoFailedToLoad;
+        rewardBasedVideo.OnAdRewarded -= this.HandleRewardBasedVideoRewarded;
+        rewardBasedVideo.OnAdClosed -= this.HandleRewardBasedVideoClosed;
+    }
+
     public void SukeSuke_Tap(){
     	//おどすとメッセージ送りが重なるのを防止するためのif文
         if(Inisial.sukesuke_cnt <= 2 && Inisial.countdown == 0 && Inisial.pause_flg != 1 && Inisial.sukesuke_flg != 1){

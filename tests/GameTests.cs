@@ -110,6 +110,12 @@ public class GameTests : PlayerTest
         var shown = Show();
         Assert.Equal("sukesuke_btn_normal sukesuke_msg_normal", shown["sukesuke_btn"] + " " + shown["sukesuke"]);
         Assert.Contains("[sound] suke_sound", Play("tap sukesuke_btn"));
+
+        // The left game's button no longer hears the video.
+        Play("wait 5.1", "tap home", "wait 0.8");
+        StartGame();
+        Play("tap sukesuke_btn", "wait 5.1", "tap sukesuke_btn", "wait 5.1", "tap sukesuke_btn");
+        Assert.Equal("sukesuke_btn_normal", Show()["sukesuke_btn"]);
     }
 
     [Fact]

@@ -65,7 +65,18 @@ namespace UnityEngine.UI
 {
     public class Image : Behaviour
     {
-        public Sprite sprite;
+        Sprite shown;
+
+        // As in the engine, a destroyed image can't be changed.
+        public Sprite sprite
+        {
+            get { return shown; }
+            set
+            {
+                if (gameObject.destroyed) throw new System.InvalidOperationException("the Image of " + gameObject.name + " has been destroyed");
+                shown = value;
+            }
+        }
     }
 
     public class Button : Behaviour
