@@ -163,6 +163,12 @@ public class over_disp : MonoBehaviour
 		}
 	}
 
+    //シーンを離れたらインタースティシャル広告を破棄する
+    void OnDestroy()
+    {
+        this.interstitial.Destroy();
+    }
+
     private void RequestInterstitial()
     {
         // インタースティシャル広告をリクエスト

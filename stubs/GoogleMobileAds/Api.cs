@@ -55,6 +55,7 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request) { loaded = AdRequest.Fills; }
         public bool IsLoaded() { return loaded; }
+        public void Destroy() { loaded = false; }
 
         public void Show()
         {
