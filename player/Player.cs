@@ -123,7 +123,6 @@ public static class Player
         Console.WriteLine("scene " + name);
         scene = name;
         foreach (var b in started) Call(b, "OnDestroy");
-        foreach (var o in GameObject.scene) o.destroyed = true;
         GameObject.scene.Clear();
         started.Clear();
         clips.Clear();

@@ -67,13 +67,13 @@ namespace UnityEngine.UI
     {
         Sprite shown;
 
-        // As in the engine, a destroyed image can't be changed.
+        // As in the engine, an image destroyed with its scene can't be changed.
         public Sprite sprite
         {
             get { return shown; }
             set
             {
-                if (gameObject.destroyed) throw new System.InvalidOperationException("the Image of " + gameObject.name + " has been destroyed");
+                if (!GameObject.scene.Contains(gameObject)) throw new System.InvalidOperationException("the Image of " + gameObject.name + " has been destroyed");
                 shown = value;
             }
         }

@@ -13,7 +13,6 @@ namespace UnityEngine
         public string name;
         public List<Component> components = new List<Component>();
         public Transform transform;
-        public bool destroyed;   // set by the player when it unloads the object's scene
         bool active = true;
 
         public GameObject(string name)
