@@ -67,18 +67,18 @@ public class Shuffle_panel : MonoBehaviour {
     private Image img_panel18;
     private Image img_panel19;
     private Image img_panel20;
-    public Sprite btn_close = default;
-    public Sprite btn_open = default;
-    public Sprite btn_paper = default;
-    public Sprite btn_slip = default;
-    public Sprite btn_stand = default;
-    public Sprite sex = default;
-    public Sprite suppon = default;
-    public Sprite washiki = default;
-    public Sprite btn_chiu = default;
-    public Sprite omaru = default;
+    public Sprite btn_close;
+    public Sprite btn_open;
+    public Sprite btn_paper;
+    public Sprite btn_slip;
+    public Sprite btn_stand;
+    public Sprite sex;
+    public Sprite suppon;
+    public Sprite washiki;
+    public Sprite btn_chiu;
+    public Sprite omaru;
 
-    public Sprite spr_deafult = default;
+    public Sprite spr_deafult;
 
     public GameObject jadge_ok;
     public GameObject jadge_ng;
@@ -99,85 +99,85 @@ public class Shuffle_panel : MonoBehaviour {
 
     // Use this for initialization
     void Start() {
-        btn_panel01 = GameObject.Find("panel01").GetComponent<Button>() as Button;
+        btn_panel01 = GameObject.Find("panel01").GetComponent<Button>();
         obj_panel01 = GameObject.Find("panel01").gameObject;
-        img_panel01 = obj_panel01.GetComponent<Image>() as Image;
+        img_panel01 = obj_panel01.GetComponent<Image>();
 
-        btn_panel02 = GameObject.Find("panel02").GetComponent<Button>() as Button;
+        btn_panel02 = GameObject.Find("panel02").GetComponent<Button>();
         obj_panel02 = GameObject.Find("panel02").gameObject;
-        img_panel02 = obj_panel02.GetComponent<Image>() as Image;
+        img_panel02 = obj_panel02.GetComponent<Image>();
 
-        btn_panel03 = GameObject.Find("panel03").GetComponent<Button>() as Button;
+        btn_panel03 = GameObject.Find("panel03").GetComponent<Button>();
         obj_panel03 = GameObject.Find("panel03").gameObject;
-        img_panel03 = obj_panel03.GetComponent<Image>() as Image;
+        img_panel03 = obj_panel03.GetComponent<Image>();
 
-        btn_panel04 = GameObject.Find("panel04").GetComponent<Button>() as Button;
+        btn_panel04 = GameObject.Find("panel04").GetComponent<Button>();
         obj_panel04 = GameObject.Find("panel04").gameObject;
-        img_panel04 = obj_panel04.GetComponent<Image>() as Image;
+        img_panel04 = obj_panel04.GetComponent<Image>();
 
-        btn_panel05 = GameObject.Find("panel05").GetComponent<Button>() as Button;
+        btn_panel05 = GameObject.Find("panel05").GetComponent<Button>();
         obj_panel05 = GameObject.Find("panel05").gameObject;
-        img_panel05 = obj_panel05.GetComponent<Image>() as Image;
+        img_panel05 = obj_panel05.GetComponent<Image>();
 
-        btn_panel06 = GameObject.Find("panel06").GetComponent<Button>() as Button;
+        btn_panel06 = GameObject.Find("panel06").GetComponent<Button>();
         obj_panel06 = GameObject.Find("panel06").gameObject;
-        img_panel06 = obj_panel06.GetComponent<Image>() as Image;
+        img_panel06 = obj_panel06.GetComponent<Image>();
 
-        btn_panel07 = GameObject.Find("panel07").GetComponent<Button>() as Button;
+        btn_panel07 = GameObject.Find("panel07").GetComponent<Button>();
         obj_panel07 = GameObject.Find("panel07").gameObject;
-        img_panel07 = obj_panel07.GetComponent<Image>() as Image;
+        img_panel07 = obj_panel07.GetComponent<Image>();
 
-        btn_panel08 = GameObject.Find("panel08").GetComponent<Button>() as Button;
+        btn_panel08 = GameObject.Find("panel08").GetComponent<Button>();
         obj_panel08 = GameObject.Find("panel08").gameObject;
-        img_panel08 = obj_panel08.GetComponent<Image>() as Image;
+        img_panel08 = obj_panel08.GetComponent<Image>();
 
-        btn_panel09 = GameObject.Find("panel09").GetComponent<Button>() as Button;
+        btn_panel09 = GameObject.Find("panel09").GetComponent<Button>();
         obj_panel09 = GameObject.Find("panel09").gameObject;
-        img_panel09 = obj_panel09.GetComponent<Image>() as Image;
+        img_panel09 = obj_panel09.GetComponent<Image>();
 
-        btn_panel10 = GameObject.Find("panel10").GetComponent<Button>() as Button;
+        btn_panel10 = GameObject.Find("panel10").GetComponent<Button>();
         obj_panel10 = GameObject.Find("panel10").gameObject;
-        img_panel10 = obj_panel10.GetComponent<Image>() as Image;
+        img_panel10 = obj_panel10.GetComponent<Image>();
 
-        btn_panel11 = GameObject.Find("panel11").GetComponent<Button>() as Button;
+        btn_panel11 = GameObject.Find("panel11").GetComponent<Button>();
         obj_panel11 = GameObject.Find("panel11").gameObject;
-        img_panel11 = obj_panel11.GetComponent<Image>() as Image;
+        img_panel11 = obj_panel11.GetComponent<Image>();
 
-        btn_panel12 = GameObject.Find("panel12").GetComponent<Button>() as Button;
+        btn_panel12 = GameObject.Find("panel12").GetComponent<Button>();
         obj_panel12 = GameObject.Find("panel12").gameObject;
-        img_panel12 = obj_panel12.GetComponent<Image>() as Image;
+        img_panel12 = obj_panel12.GetComponent<Image>();
 
-        btn_panel13 = GameObject.Find("panel13").GetComponent<Button>() as Button;
+        btn_panel13 = GameObject.Find("panel13").GetComponent<Button>();
         obj_panel13 = GameObject.Find("panel13").gameObject;
-        img_panel13 = obj_panel13.GetComponent<Image>() as Image;
+        img_panel13 = obj_panel13.GetComponent<Image>();
 
-        btn_panel14 = GameObject.Find("panel14").GetComponent<Button>() as Button;
+        btn_panel14 = GameObject.Find("panel14").GetComponent<Button>();
         obj_panel14 = GameObject.Find("panel14").gameObject;
-        img_panel14 = obj_panel14.GetComponent<Image>() as Image;
+        img_panel14 = obj_panel14.GetComponent<Image>();
 
-        btn_panel15 = GameObject.Find("panel15").GetComponent<Button>() as Button;
+        btn_panel15 = GameObject.Find("panel15").GetComponent<Button>();
         obj_panel15 = GameObject.Find("panel15").gameObject;
-        img_panel15 = obj_panel15.GetComponent<Image>() as Image;
+        img_panel15 = obj_panel15.GetComponent<Image>();
 
-        btn_panel16 = GameObject.Find("panel16").GetComponent<Button>() as Button;
+        btn_panel16 = GameObject.Find("panel16").GetComponent<Button>();
         obj_panel16 = GameObject.Find("panel16").gameObject;
-        img_panel16 = obj_panel16.GetComponent<Image>() as Image;
+        img_panel16 = obj_panel16.GetComponent<Image>();
 
-        btn_panel17 = GameObject.Find("panel17").GetComponent<Button>() as Button;
+        btn_panel17 = GameObject.Find("panel17").GetComponent<Button>();
         obj_panel17 = GameObject.Find("panel17").gameObject;
-        img_panel17 = obj_panel17.GetComponent<Image>() as Image;
+        img_panel17 = obj_panel17.GetComponent<Image>();
 
-        btn_panel18 = GameObject.Find("panel18").GetComponent<Button>() as Button;
+        btn_panel18 = GameObject.Find("panel18").GetComponent<Button>();
         obj_panel18 = GameObject.Find("panel18").gameObject;
-        img_panel18 = obj_panel18.GetComponent<Image>() as Image;
+        img_panel18 = obj_panel18.GetComponent<Image>();
 
-        btn_panel19 = GameObject.Find("panel19").GetComponent<Button>() as Button;
+        btn_panel19 = GameObject.Find("panel19").GetComponent<Button>();
         obj_panel19 = GameObject.Find("panel19").gameObject;
-        img_panel19 = obj_panel19.GetComponent<Image>() as Image;
+        img_panel19 = obj_panel19.GetComponent<Image>();
 
-        btn_panel20 = GameObject.Find("panel20").GetComponent<Button>() as Button;
+        btn_panel20 = GameObject.Find("panel20").GetComponent<Button>();
         obj_panel20 = GameObject.Find("panel20").gameObject;
-        img_panel20 = obj_panel20.GetComponent<Image>() as Image;
+        img_panel20 = obj_panel20.GetComponent<Image>();
         jadge_ok.SetActive(false);
         jadge_ng.SetActive(false);
 
