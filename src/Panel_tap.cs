@@ -95,8 +95,6 @@ public class Panel_tap : MonoBehaviour {
     public Sprite omaru;
     public Sprite spr_deafult;
 
-    int selected_flg = 0;
-
     // Start is called before the first frame update
     void Start() {
         // GameObject.Find sees only active objects, matches the exact name and returns the first

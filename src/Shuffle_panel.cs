@@ -263,7 +263,7 @@ public class Shuffle_panel : MonoBehaviour {
                 case 7: Inisial.score = Inisial.score + 21000; break;
                 case 8: Inisial.score = Inisial.score + 25000; break;
                 case 9: Inisial.score = Inisial.score + 30000; break;
-                default: Inisial.score = Inisial.score; break;
+                default: break;
             }
 
             PlayerPrefs.SetInt("score", Inisial.score);

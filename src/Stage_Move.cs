@@ -8,7 +8,6 @@ public class Stage_Move : MonoBehaviour
 
 	private int start_flg;
 	private float second;
-	private int stage_move;
 
     // Start is called before the first frame update
     void Start()
